@@ -185,6 +185,7 @@ public class M3gameCenter : MonoBehaviour
     public void Show_xiezi(GameObject go)
     {
         StartCoroutine(liziShow());
+        xiezi.SetActive(true);
         xiezi.GetComponent<UISprite>().spriteName = go.GetComponent<UISprite>().spriteName;
     }
     /// <summary>
@@ -269,8 +270,8 @@ public class M3gameCenter : MonoBehaviour
         }
     }
     /// <summary>
-    /// Hides the clothing slots but leaves the hair. Show_* does not reactivate the shoes, and only
-    /// shuiji_fun turns them back on, while top and bottom come back through their Show_* calls.
+    /// Hides the clothing slots but leaves the hair. The Show_* calls bring their slots back, and
+    /// shuiji_fun turns the shoes back on too.
     /// </summary>
     public void Shanchu()
     {

@@ -45,9 +45,9 @@ public class baochun : MonoBehaviour
         t.Compress(true);
         t.Apply();
         System.DateTime time = System.DateTime.Now;
-        // Fields are not zero-padded and leave out month and year. For example, day 3 at 14:05:09
-        // gives "image31459.png", so two different moments can give the same name.
-        string filename = string.Format("image{0}{1}{2}{3}.png", time.Day, time.Hour, time.Minute, time.Second);
+        // Each field is padded to two digits; month and year are left out. For example, day 3 at
+        // 14:05:09 gives "image03140509.png".
+        string filename = string.Format("image{0:D2}{1:D2}{2:D2}{3:D2}.png", time.Day, time.Hour, time.Minute, time.Second);
         FileInfo ft = new FileInfo(filepath);
         StreamWriter sw;
         // test.txt is created on the first save and appended to afterwards, one name per line.
@@ -63,6 +63,7 @@ public class baochun : MonoBehaviour
         sw.WriteLine(filename);
         sw.Close();
         sw.Dispose();
+        path_save = Application.persistentDataPath + "/" + filename;
         if (Application.platform == RuntimePlatform.Android)
         {
             string origin = path_save;

@@ -184,19 +184,22 @@ public class gameCenter : MonoBehaviour {
         xianshi_toushi.GetComponent<UISprite>().spriteName = gg.GetComponent<UISprite>().spriteName;
     }
     /// <summary>
-    /// A top replaces the one-piece. The bottom is not reactivated here, so after a one-piece it
-    /// stays hidden until something else activates it.
+    /// A top or a bottom replaces the one-piece: both top and bottom show again.
     /// </summary>
     public void showshangyi(GameObject gg)
     {
         StartCoroutine(liziShow());
         xianshi_shangyi.SetActive(true);
+        xianshi_xiayi.SetActive(true);
         xianshi_lianyiqun.SetActive(false);
         xianshi_shangyi.GetComponent<UISprite>().spriteName = gg.GetComponent<UISprite>().spriteName;
     }
     public void showxiayi(GameObject gg)
     {
         StartCoroutine(liziShow());
+        xianshi_shangyi.SetActive(true);
+        xianshi_xiayi.SetActive(true);
+        xianshi_lianyiqun.SetActive(false);
         xianshi_xiayi.GetComponent<UISprite>().spriteName = gg.GetComponent<UISprite>().spriteName;
     }
     public void showwazi(GameObject gg)

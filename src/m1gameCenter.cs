@@ -564,7 +564,8 @@ public class m1gameCenter : MonoBehaviour {
 		int f=Random.Range(1,6);
 		ren_xie.GetComponent<UISprite> ().spriteName ="xiezhi_000"+(f)+"";
 		int x=Random.Range(1,6);
-		// Only the second eye sprite is set here, and eyeIndex is left as it was.
+		// Both eye sprites get the same number, and eyeIndex is left as it was.
+		face_yanjing.GetComponent<UISprite> ().spriteName ="yanjing_000"+(x)+"";
 		face_yanjing2.GetComponent<UISprite> ().spriteName ="yanjing_e_000"+(x)+"";
 		int y=Random.Range(1,16);
 		if(y<10){

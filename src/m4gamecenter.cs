@@ -135,6 +135,8 @@ public class m4gamecenter : MonoBehaviour {
 	/// </summary>
 	public void fun_xie( GameObject gg ){
 		StartCoroutine(liziShow());
+		ren_xie1.SetActive (true);
+		ren_xie2.SetActive (true);
 		if (gg.GetComponent<UISprite> ().spriteName == "j2") {
 				ren_xie1.GetComponent<UISprite> ().spriteName  = "xie_qian_";
 				ren_xie2.GetComponent<UISprite> ().spriteName  = "xie_hou_";
@@ -153,6 +155,7 @@ public class m4gamecenter : MonoBehaviour {
 	/// </summary>
 	public void fun_wazi( GameObject gg ){
 		StartCoroutine(liziShow());
+		ren_wazi.SetActive (true);
 		ren_wazi.GetComponent<UISprite> ().spriteName  = gg.GetComponent<UISprite> ().spriteName;
 	}
 
@@ -436,10 +439,13 @@ case "toufa20":
 	public void fun_shuiji(){
 		StartCoroutine(liziShow());
 		int x = Random.Range (1,7);														//随机鞋子
+		ren_xie1.SetActive (true);
+		ren_xie2.SetActive (true);
 		ren_xie1.GetComponent<UISprite> ().spriteName  =  "xie_qian_000"+x;
 		ren_xie2.GetComponent<UISprite> ().spriteName  =   "xie_hou_000"+x;
 		
 		int y = Random.Range (1,9);														//随机袜子
+		ren_wazi.SetActive (true);
 		ren_wazi.GetComponent<UISprite> ().spriteName  =   "wazi_000"+y;
 		
 		int a = Random.Range (1,25);														//随机裙子
@@ -522,7 +528,8 @@ case "toufa20":
 
 
 	/// <summary>
-	/// Only hides the clothing layers; hair is kept and sprite names are left unchanged.
+	/// Only hides the clothing layers; hair is kept and sprite names are left unchanged. Picking
+	/// socks, shoes or a random outfit shows those layers again.
 	/// </summary>
 	public void fun_shanchu(){
 		ren_yifu.SetActive(false);
