@@ -134,10 +134,7 @@ public class M1Tests
             Assert.Equal("yanjing_e_" + eye.Substring(8), Sprite("face_yanjing2"));
             Assert.Matches("^shangui_00(0[1-9]|[12][0-9]|3[0-3])$", Sprite("ren_yifu"));
             Assert.Matches("^wazhi_00(0[1-9]|1[0-3])$", Sprite("ren_wazi"));
-            string front = Assert.Single(ShownOf(Front));
-            int style = int.Parse(Sprite(front).Substring(10).Split('_')[0]);
-            Assert.Equal(front, Front[(style - 1) / 6]);
-            Assert.NotEqual(Back[0], Assert.Single(ShownOf(Back)));
+            OneHairOfEach(Front, Back);
         }
     }
 
@@ -145,19 +142,7 @@ public class M1Tests
     public void PhotoStopsTheMusicThenHidesThePanelShowsABackgroundAndHidesTheUi()
     {
         M1("an_Clothes");
-        Program.Click("paizhao");
-        Assert.False(Playing("m1gameCenter"));
-        Assert.True(Playing("ren_ren"));
-        Wait(1);
-        Assert.False(Shown("lan"));
-        Assert.True(Find("zhezhao").GetComponent<TweenAlpha>().enabled);
-        Assert.Empty(ShownOf(Range("beijing", 8)));
-        Wait(1);
-        Assert.Single(ShownOf(Range("beijing", 8)));
-        Assert.True(Shown("ui"));
-        Wait(2);
-        Assert.Empty(ShownOf("ui", "ui2", "zhezhao"));
-        Assert.Equal(250, Find("ren_ren").transform.position.x);
+        Photo("m1gameCenter", "ren_ren", "ui", "ui2");
     }
 
     [Fact]

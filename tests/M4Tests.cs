@@ -104,10 +104,7 @@ public class M4Tests
             Assert.NotEqual(Shown("ren_yifu"), Shown("ren_lianyi"));
             Assert.Matches("^xie_qian_000[1-6]$", Sprite("ren_xie1"));
             Assert.Matches("^qunzi_00(0[1-9]|1[0-9]|2[0-4])$", Sprite("ren_qunzhi"));
-            string front = Assert.Single(ShownOf(Front));
-            int style = int.Parse(Sprite(front).Substring(10).Split('_')[0]);
-            Assert.Equal(front, Front[(style - 1) / 6]);
-            Assert.NotEqual(Back[0], Assert.Single(ShownOf(Back)));
+            OneHairOfEach(Front, Back);
         }
     }
 
@@ -123,18 +120,7 @@ public class M4Tests
     public void PhotoStopsTheMusicThenHidesThePanelShowsABackgroundAndHidesTheUi()
     {
         M4("an_fun_yifu");
-        Program.Click("paizhao");
-        Assert.False(Playing("m4gamecenter"));
-        Assert.True(Playing("ren"));
-        Wait(1);
-        Assert.False(Shown("lan"));
-        Assert.True(Find("zhezhao").GetComponent<TweenAlpha>().enabled);
-        Assert.Empty(ShownOf(Range("beijing", 8)));
-        Wait(1);
-        Assert.Single(ShownOf(Range("beijing", 8)));
-        Wait(2);
-        Assert.Empty(ShownOf("ui1", "ui2", "zhezhao"));
-        Assert.Equal(250, Find("ren").transform.position.x);
+        Photo("m4gamecenter", "ren", "ui1", "ui2");
     }
 
     [Fact]

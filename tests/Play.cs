@@ -36,7 +36,7 @@ static class Play
 
     public static GameObject Find(string name)
     {
-        return Engine.Find(name);
+        return Engine.All().FirstOrDefault(o => o.name == name);
     }
 
     public static bool Shown(string name)
@@ -58,6 +58,36 @@ static class Play
     public static string[] ShownOf(params string[] names)
     {
         return names.Where(Shown).ToArray();
+    }
+
+    /// <summary>
+    /// The photo of "m1" and "m4": the music stops and the figure's sound plays; after 1 s the
+    /// panels hide and the mask fades; after 2 s one background shows; after 4 s the ui and the
+    /// mask hide, the figure slid away.
+    /// </summary>
+    public static void Photo(string controller, string figure, params string[] ui)
+    {
+        Program.Click("paizhao");
+        Assert.False(Playing(controller));
+        Assert.True(Playing(figure));
+        Wait(1);
+        Assert.False(Shown("lan"));
+        Assert.True(Find("zhezhao").GetComponent<TweenAlpha>().enabled);
+        Assert.Empty(ShownOf(Range("beijing", 8)));
+        Wait(1);
+        Assert.Single(ShownOf(Range("beijing", 8)));
+        Wait(2);
+        Assert.Empty(ShownOf(ui.Append("zhezhao").ToArray()));
+        Assert.Equal(250, Find(figure).transform.position.x);
+    }
+
+    /// <summary>A random outfit's hair: one front slot, the one its style number goes to, and one back hair but the first.</summary>
+    public static void OneHairOfEach(string[] front, string[] back)
+    {
+        string shown = Assert.Single(ShownOf(front));
+        int style = int.Parse(Sprite(shown).Substring(10).Split('_')[0]);
+        Assert.Equal(shown, front[(style - 1) / 6]);
+        Assert.NotEqual(back[0], Assert.Single(ShownOf(back)));
     }
 
     public static string[] Range(string name, int count)

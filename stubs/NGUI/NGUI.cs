@@ -12,7 +12,7 @@ public class UISprite : Behaviour
 public abstract class UITween : MonoBehaviour
 {
     public float duration = 1f;
-    public float factor;
+    private float factor;
 
     public void PlayForward()
     {

@@ -58,11 +58,6 @@ namespace UnityEngine
             return All().SelectMany(gameObject => gameObject.components.OfType<MonoBehaviour>());
         }
 
-        public static GameObject Find(string name)
-        {
-            return All().FirstOrDefault(gameObject => gameObject.name == name);
-        }
-
         /// <summary>True while a coroutine waits, a level is to be loaded or a behaviour is to start.</summary>
         public static bool Busy
         {
