@@ -60,8 +60,11 @@ namespace UnityEngine
             return component;
         }
 
+        /// <summary>A destroyed object throws, as Unity's does.</summary>
         public T GetComponent<T>() where T : class
         {
+            if (destroyed)
+                throw new MissingReferenceException("The object of type 'GameObject' has been destroyed but you are still trying to access it.");
             foreach (Component component in components)
                 if (component is T found)
                     return found;
@@ -89,6 +92,13 @@ namespace UnityEngine
             foreach (Transform child in transform.children.ToArray())
                 child.gameObject.Copy(child.gameObject.name, copy.transform);
             return copy;
+        }
+    }
+
+    public class MissingReferenceException : System.Exception
+    {
+        public MissingReferenceException(string message) : base(message)
+        {
         }
     }
 
