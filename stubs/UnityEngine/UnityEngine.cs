@@ -107,11 +107,6 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
 
-        public T GetComponent<T>() where T : class
-        {
-            return gameObject.GetComponent<T>();
-        }
-
         internal Component CopyTo(GameObject owner)
         {
             Component copy = (Component)MemberwiseClone();
