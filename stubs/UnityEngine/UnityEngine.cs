@@ -11,10 +11,13 @@ namespace UnityEngine
     {
         public string name;
 
-        /// <summary>Adds a copy of the object, its components and children, named "name(Clone)".</summary>
+        /// <summary>Adds a copy of the object to the scene, named "name(Clone)": the scripts copy only bare objects.</summary>
         public static Object Instantiate(Object original)
         {
-            return ((GameObject)original).Copy(original.name + "(Clone)", null);
+            GameObject copy = new GameObject(original.name + "(Clone)");
+            copy.activeSelf = ((GameObject)original).activeSelf;
+            copy.transform.position = ((GameObject)original).transform.position;
+            return copy;
         }
 
         /// <summary>Takes the object and its children out of the scene.</summary>
@@ -32,7 +35,7 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool destroyed;
         public Transform transform { get; private set; }
-        public bool activeSelf { get; private set; } = true;
+        internal bool activeSelf = true;
 
         /// <summary>A new object is a root of the loaded scene.</summary>
         public GameObject(string name)
@@ -79,20 +82,6 @@ namespace UnityEngine
                 found = transform.children[i].gameObject.GetComponentInChildren<T>();
             return found;
         }
-
-        internal GameObject Copy(string copyName, Transform parent)
-        {
-            GameObject copy = new GameObject(copyName);
-            copy.activeSelf = activeSelf;
-            copy.transform.position = transform.position;
-            copy.transform.parent = parent;
-            foreach (Component component in components)
-                if (!(component is Transform))
-                    copy.components.Add(component.CopyTo(copy));
-            foreach (Transform child in transform.children.ToArray())
-                child.gameObject.Copy(child.gameObject.name, copy.transform);
-            return copy;
-        }
     }
 
     public class MissingReferenceException : System.Exception
@@ -106,13 +95,6 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
-
-        internal Component CopyTo(GameObject owner)
-        {
-            Component copy = (Component)MemberwiseClone();
-            copy.gameObject = owner;
-            return copy;
-        }
     }
 
     public class Transform : Component
