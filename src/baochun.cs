@@ -44,6 +44,7 @@ public class baochun : MonoBehaviour
         byte[] bytes = t.EncodeToPNG();
         t.Compress(true);
         t.Apply();
+        Destroy(t);
         System.DateTime time = System.DateTime.Now;
         // Each field is padded to two digits; month and year are left out. For example, day 3 at
         // 14:05:09 gives "image03140509.png".

@@ -30,6 +30,10 @@ public class kaiShi : MonoBehaviour {
     {
         kaishi_jiemian.SetActive(false);
         xuanzhe_jiemian.SetActive(true);
+        an_1.GetComponent<TweenPosition>().ResetToBeginning();
+        an_2.GetComponent<TweenPosition>().ResetToBeginning();
+        an_3.GetComponent<TweenPosition>().ResetToBeginning();
+        an_4.GetComponent<TweenPosition>().ResetToBeginning();
         an_1.GetComponent<TweenPosition>().PlayForward();
         an_2.GetComponent<TweenPosition>().PlayForward();
         an_3.GetComponent<TweenPosition>().PlayForward();

@@ -232,31 +232,31 @@ public class m1gameCenter : MonoBehaviour {
 	//<<----
 	public void fun_yanjing_right(){
 		StartCoroutine(liziShow());
-		// eyeIndex cycles 1 to 6 and wraps to 1 after 6. Each step sets both eye sprites to the
-		// same number.
+		// eyeIndex is the eye shown; it cycles 1 to 6 and wraps to 1 after 6. Each step sets both
+		// eye sprites to the same number.
 		if (eyeIndex == 1) {
-			face_yanjing.GetComponent<UISprite>().spriteName="yanjing_0001";
-			face_yanjing2.GetComponent<UISprite> ().spriteName = "yanjing_e_0001";
-			eyeIndex = 2;
-		} else if (eyeIndex == 2) {
 			face_yanjing.GetComponent<UISprite>().spriteName="yanjing_0002";
 			face_yanjing2.GetComponent<UISprite> ().spriteName = "yanjing_e_0002";
-			eyeIndex=3;
-		} else if (eyeIndex == 3) {
+			eyeIndex = 2;
+		} else if (eyeIndex == 2) {
 			face_yanjing.GetComponent<UISprite>().spriteName="yanjing_0003";
 			face_yanjing2.GetComponent<UISprite> ().spriteName = "yanjing_e_0003";
-			eyeIndex=4;
-		} else if (eyeIndex == 4) {
+			eyeIndex=3;
+		} else if (eyeIndex == 3) {
 			face_yanjing.GetComponent<UISprite>().spriteName="yanjing_0004";
 			face_yanjing2.GetComponent<UISprite> ().spriteName = "yanjing_e_0004";
-			eyeIndex=5;
-		} else if (eyeIndex == 5) {
+			eyeIndex=4;
+		} else if (eyeIndex == 4) {
 			face_yanjing.GetComponent<UISprite>().spriteName="yanjing_0005";
 			face_yanjing2.GetComponent<UISprite> ().spriteName = "yanjing_e_0005";
-			eyeIndex=6;
-		} else if (eyeIndex == 6) {
+			eyeIndex=5;
+		} else if (eyeIndex == 5) {
 			face_yanjing.GetComponent<UISprite>().spriteName="yanjing_0006";
 			face_yanjing2.GetComponent<UISprite> ().spriteName = "yanjing_e_0006";
+			eyeIndex=6;
+		} else if (eyeIndex == 6) {
+			face_yanjing.GetComponent<UISprite>().spriteName="yanjing_0001";
+			face_yanjing2.GetComponent<UISprite> ().spriteName = "yanjing_e_0001";
 			eyeIndex=1;
 		}
 		print (eyeIndex);
@@ -595,9 +595,9 @@ public class m1gameCenter : MonoBehaviour {
 		ren_qianfa3.GetComponent<UISprite> ().spriteName ="qian_toufa"+(v)+"_0001";
 		print ("g_"+(v));
 	}
-		// w is 1 to 19 and is used directly as an index. So ren_houfa needs at least 20 entries,
-		// and entry 0 is never chosen here.
-		int w=Random.Range(1,20);
+		// w is 0 to 19 and is used directly as an index, entry 0 for style 1. So ren_houfa needs
+		// at least 20 entries.
+		int w=Random.Range(0,20);
 
 		for(int i=0;i<ren_houfa.Length;i++){
 	{

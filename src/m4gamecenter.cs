@@ -190,6 +190,7 @@ public class m4gamecenter : MonoBehaviour {
 		ren_lianyiquan4.SetActive (false);
 		if (gg.GetComponent<UISprite> ().spriteName == "liangyi_0012") {		//需要显示其余物体的连衣裙
 				ren_lianyiquan3.SetActive (true);
+				ren_lianyiquan3.GetComponent<UISprite> ().spriteName  ="yifu_b_"+gg1;
 		}else if(gg.GetComponent<UISprite> ().spriteName == "liangyi_0010" 
 		         ||gg.GetComponent<UISprite> ().spriteName == "liangyi_0013"
 		         ||gg.GetComponent<UISprite> ().spriteName == "liangyi_0014") {
@@ -434,7 +435,7 @@ case "toufa20":
 
 	/// <summary>
 	/// Random.Range with ints excludes the upper bound. The ranges are shoes 1-6, socks 1-8, skirt
-	/// 1-24, top 1-17, dress 1-13, bangs 1-18 and back hair 1-19.
+	/// 1-24, top 1-17, dress 1-13, bangs 1-18 and back hair index 0-19.
 	/// </summary>
 	public void fun_shuiji(){
 		StartCoroutine(liziShow());
@@ -479,6 +480,9 @@ case "toufa20":
 			ren_lianyiquan3.GetComponent<UISprite> ().spriteName  = "yifu_b_00"+b;
 			ren_lianyiquan4.GetComponent<UISprite> ().spriteName  = "yifu_c_00"+b;
 		}
+		// Layers 3 and 4 show only on the dresses that have them, as in fun_lianyiquan.
+		ren_lianyiquan3.SetActive (b == 12);
+		ren_lianyiquan4.SetActive (b == 10 || b == 13);
 		
 		// Gives 1 or 2. 1 shows top plus skirt, and 2 shows the dress, keeping the two outfits
 		// exclusive.
@@ -518,8 +522,8 @@ case "toufa20":
 				print("g_"+f);
 			}
 
-		// g is used as an index, so ren_houfa needs more than g entries.
-		int g = Random.Range(1,20);													//随机后发
+		// g is used as an index, 0 to 19 for styles 1 to 20, so ren_houfa needs more than g entries.
+		int g = Random.Range(0,20);													//随机后发
 				for(int i=0;i<ren_houfa.Length;i++){
 						ren_houfa[i].SetActive(false);	
 						ren_houfa[g].SetActive(true);

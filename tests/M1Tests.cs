@@ -70,7 +70,6 @@ public class M1Tests
         Click("fun_yanjing_left");
         Assert.Equal(new[] { "yanjing_0006", "yanjing_e_0006" }, new[] { Sprite("face_yanjing"), Sprite("face_yanjing2") });
         Click("fun_yanjing_right");
-        Click("fun_yanjing_right");
         Assert.Equal(new[] { "yanjing_0001", "yanjing_e_0001" }, new[] { Sprite("face_yanjing"), Sprite("face_yanjing2") });
     }
 

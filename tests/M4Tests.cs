@@ -59,7 +59,7 @@ public class M4Tests
 
         Click("fun_lianyiquan liangyi_0012");
         Assert.Equal(new[] { "ren_xie1", "ren_xie2", "ren_wazi", "ren_lianyi", "ren_lianyiquan3" }, ShownOf(Worn));
-        Assert.Equal(new[] { "yifu_0012", "yifu_a_0012" }, new[] { Sprite("ren_lianyiquan1"), Sprite("ren_lianyiquan2") });
+        Assert.Equal(new[] { "yifu_0012", "yifu_a_0012", "yifu_b_0012" }, new[] { Sprite("ren_lianyiquan1"), Sprite("ren_lianyiquan2"), Sprite("ren_lianyiquan3") });
         Click("fun_lianyiquan liangyi_0013");
         Assert.Equal(new[] { "ren_lianyi", "ren_lianyiquan4" }, ShownOf(Worn).Skip(3));
         Assert.Equal("yifu_c_0013", Sprite("ren_lianyiquan4"));
@@ -93,15 +93,19 @@ public class M4Tests
     }
 
     [Fact]
-    public void RandomOutfitsWearTopAndSkirtOrTheDressWithSocksShoesAndOneHairOfEach()
+    public void RandomOutfitsWearTopAndSkirtOrTheDressWithItsOwnLayersSocksShoesAndOneHairOfEach()
     {
-        M4("fun_shanchu");
+        M4("fun_lianyiquan liangyi_0012", "fun_shanchu");
         for (int n = 0; n < 30; n++)
         {
             Click("fun_shuiji");
             Assert.Equal(new[] { "ren_xie1", "ren_xie2", "ren_wazi" }, ShownOf(Worn).Take(3));
             Assert.Equal(Shown("ren_yifu"), Shown("ren_qunzhi"));
             Assert.NotEqual(Shown("ren_yifu"), Shown("ren_lianyi"));
+            string dress = Sprite("ren_lianyiquan1");
+            if (Shown("ren_lianyi"))
+                Assert.Equal(dress == "yifu_0012" ? new[] { "ren_lianyiquan3" } : dress == "yifu_0010" || dress == "yifu_0013" ? new[] { "ren_lianyiquan4" } : new string[0],
+                    ShownOf("ren_lianyiquan3", "ren_lianyiquan4"));
             Assert.Matches("^xie_qian_000[1-6]$", Sprite("ren_xie1"));
             Assert.Matches("^qunzi_00(0[1-9]|1[0-9]|2[0-4])$", Sprite("ren_qunzhi"));
             OneHairOfEach(Front, Back);

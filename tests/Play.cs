@@ -81,13 +81,13 @@ static class Play
         Assert.Equal(250, Find(figure).transform.position.x);
     }
 
-    /// <summary>A random outfit's hair: one front slot, the one its style number goes to, and one back hair but the first.</summary>
+    /// <summary>A random outfit's hair: one front slot, the one its style number goes to, and one back hair.</summary>
     public static void OneHairOfEach(string[] front, string[] back)
     {
         string shown = Assert.Single(ShownOf(front));
         int style = int.Parse(Sprite(shown).Substring(10).Split('_')[0]);
         Assert.Equal(shown, front[(style - 1) / 6]);
-        Assert.NotEqual(back[0], Assert.Single(ShownOf(back)));
+        Assert.Single(ShownOf(back));
     }
 
     public static string[] Range(string name, int count)

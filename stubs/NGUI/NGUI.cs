@@ -19,6 +19,13 @@ public abstract class UITween : MonoBehaviour
         enabled = true;
     }
 
+    /// <summary>Puts the tween back at its start, so that playing it again runs it anew.</summary>
+    public void ResetToBeginning()
+    {
+        factor = 0f;
+        Apply(factor);
+    }
+
     public void Play()
     {
         PlayForward();

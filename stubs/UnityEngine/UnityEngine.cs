@@ -20,10 +20,11 @@ namespace UnityEngine
             return copy;
         }
 
-        /// <summary>Takes the object and its children out of the scene.</summary>
+        /// <summary>Takes the object and its children out of the scene; a texture holds nothing to release here.</summary>
         public static void Destroy(Object obj)
         {
-            GameObject gameObject = (GameObject)obj;
+            if (!(obj is GameObject gameObject))
+                return;
             gameObject.transform.parent = null;
             Engine.roots.Remove(gameObject);
             gameObject.destroyed = true;
