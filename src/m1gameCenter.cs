@@ -600,10 +600,8 @@ public class m1gameCenter : MonoBehaviour {
 		int w=Random.Range(0,20);
 
 		for(int i=0;i<ren_houfa.Length;i++){
-	{
 				ren_houfa[i].SetActive(false);
 				ren_houfa[w].SetActive(true);
-			}
 		}
 	}
 
