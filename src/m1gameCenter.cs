@@ -300,22 +300,16 @@ public class m1gameCenter : MonoBehaviour {
 	/// </summary>
 	public void fun_yifu(GameObject gg){
 		StartCoroutine(liziShow());
-		string a;
-		a=gg.GetComponent<UISprite> ().spriteName;
-		ren_yifu.GetComponent<UISprite> ().spriteName =""+a+"";
+		ren_yifu.GetComponent<UISprite> ().spriteName = gg.GetComponent<UISprite> ().spriteName;
 	}
 	public void fun_qunzi(GameObject gg){
 		StartCoroutine(liziShow());
-		string a;
-		a=gg.GetComponent<UISprite> ().spriteName;
-		ren_qunzi.GetComponent<UISprite> ().spriteName =""+a+"";
+		ren_qunzi.GetComponent<UISprite> ().spriteName = gg.GetComponent<UISprite> ().spriteName;
 
 	}
 	public void fun_xie(GameObject gg){
 		StartCoroutine(liziShow());
-		string a;
-		a=gg.GetComponent<UISprite> ().spriteName;
-		ren_xie.GetComponent<UISprite> ().spriteName =""+a+"";
+		ren_xie.GetComponent<UISprite> ().spriteName = gg.GetComponent<UISprite> ().spriteName;
 	}
 	public void fun_wazi(GameObject gg){
 		StartCoroutine(liziShow());
