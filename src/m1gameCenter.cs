@@ -206,7 +206,7 @@ public class m1gameCenter : MonoBehaviour {
 		// index 11 become the skin suffix, so a swatch whose characters 11 to 14 are "0003" sets
 		// "ren_0003". A shorter name throws ArgumentOutOfRangeException.
 		a=a.Substring(11,4);
-		face_color.GetComponent<UISprite> ().spriteName = "ren_"+a+"";
+		face_color.GetComponent<UISprite> ().spriteName = "ren_"+a;
 	}
 	public void fun_zui(GameObject gg){
 		StartCoroutine(liziShow());
@@ -215,7 +215,7 @@ public class m1gameCenter : MonoBehaviour {
 		// The four characters from index 4 of the swatch name are appended to "zui_e_". The swatch
 		// name needs at least 8 characters.
 		a=a.Substring(4,4);
-		face_zui.GetComponent<UISprite> ().spriteName = "zui_e_"+a+"";
+		face_zui.GetComponent<UISprite> ().spriteName = "zui_e_"+a;
 	}
 	public void fun_meimao(GameObject gg){
 		StartCoroutine(liziShow());
@@ -224,7 +224,7 @@ public class m1gameCenter : MonoBehaviour {
 		// The four characters from index 7 are appended to "meimao_e_". The swatch name needs at
 		// least 11 characters.
 		a=a.Substring(7,4);
-		face_meimao.GetComponent<UISprite> ().spriteName = "meimao_e_"+a+"";
+		face_meimao.GetComponent<UISprite> ().spriteName = "meimao_e_"+a;
 	}
 
 
@@ -318,7 +318,7 @@ public class m1gameCenter : MonoBehaviour {
 		// The four characters from index 8 are appended to "wazhi_". The swatch name needs at
 		// least 12 characters.
 		a=a.Substring(8,4);
-		ren_wazi.GetComponent<UISprite> ().spriteName ="wazhi_"+a+"";
+		ren_wazi.GetComponent<UISprite> ().spriteName ="wazhi_"+a;
 	}
 	/// <summary>
 	/// This sets the bare prefix "wazhi_" with no number.
@@ -535,37 +535,37 @@ public class m1gameCenter : MonoBehaviour {
 		// digits: 7 gives "shangui_0007" and 12 gives "shangui_0012".
 		int s=Random.Range(1,34);
 		if(s<10){
-			ren_yifu.GetComponent<UISprite> ().spriteName ="shangui_000"+(s)+"";
+			ren_yifu.GetComponent<UISprite> ().spriteName ="shangui_000"+s;
 		}else{
-			ren_yifu.GetComponent<UISprite> ().spriteName ="shangui_00"+(s)+"";
+			ren_yifu.GetComponent<UISprite> ().spriteName ="shangui_00"+s;
 		}
 			// b is 1 to 24, padded to four digits like the top.
 			int b=Random.Range(1,25);
 			print (b);
 		if(b<10){
-			ren_qunzi.GetComponent<UISprite> ().spriteName ="qunzi_000"+(b)+"";
+			ren_qunzi.GetComponent<UISprite> ().spriteName ="qunzi_000"+b;
 			}else{
-			ren_qunzi.GetComponent<UISprite> ().spriteName ="qunzi_00"+(b)+"";
+			ren_qunzi.GetComponent<UISprite> ().spriteName ="qunzi_00"+b;
 			}
 		// d is 1 to 13, padded the same way.
 		int d=Random.Range(1,14);
 		if(d<10){
-			ren_wazi.GetComponent<UISprite> ().spriteName ="wazhi_000"+(d)+"";
+			ren_wazi.GetComponent<UISprite> ().spriteName ="wazhi_000"+d;
 		}else{
-			ren_wazi.GetComponent<UISprite> ().spriteName ="wazhi_00"+(d)+"";
+			ren_wazi.GetComponent<UISprite> ().spriteName ="wazhi_00"+d;
 		}
 		// f is 1 to 5, always one digit, so "000" padding is always enough.
 		int f=Random.Range(1,6);
-		ren_xie.GetComponent<UISprite> ().spriteName ="xiezhi_000"+(f)+"";
+		ren_xie.GetComponent<UISprite> ().spriteName ="xiezhi_000"+f;
 		int x=Random.Range(1,6);
 		// Both eye sprites get the same number, and eyeIndex is left as it was.
-		face_yanjing.GetComponent<UISprite> ().spriteName ="yanjing_000"+(x)+"";
-		face_yanjing2.GetComponent<UISprite> ().spriteName ="yanjing_e_000"+(x)+"";
+		face_yanjing.GetComponent<UISprite> ().spriteName ="yanjing_000"+x;
+		face_yanjing2.GetComponent<UISprite> ().spriteName ="yanjing_e_000"+x;
 		int y=Random.Range(1,16);
 		if(y<10){
-			face_zui.GetComponent<UISprite> ().spriteName ="zui_e_000"+(y)+"";
+			face_zui.GetComponent<UISprite> ().spriteName ="zui_e_000"+y;
 		}else{
-			face_zui.GetComponent<UISprite> ().spriteName ="zui_e_00"+(y)+"";
+			face_zui.GetComponent<UISprite> ().spriteName ="zui_e_00"+y;
 		}
 		// v is 1 to 18. 1 to 6 go to the first front-hair slot, 7 to 12 to the second and 13 to 18
 		// to the third. The name carries v, so v=14 gives "qian_toufa14_0001" on the third slot.
