@@ -67,7 +67,6 @@ public class baochun : MonoBehaviour
         path_save = Application.persistentDataPath + "/" + filename;
         if (Application.platform == RuntimePlatform.Android)
         {
-            string origin = path_save;
             destination = "/mnt/sdcard/DCIM/ARphoto";
             if (!Directory.Exists(destination))
             {
