@@ -316,9 +316,9 @@ public class M3gameCenter : MonoBehaviour
     /// </summary>
     IEnumerator liziShow()
     {
-        GameObject gg = Instantiate(lizi) as GameObject;
+        GameObject copy = Instantiate(lizi) as GameObject;
         yield return new WaitForSeconds(2);
-        Destroy(gg);
+        Destroy(copy);
     }
     public void an_fanhui()
     {

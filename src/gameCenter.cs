@@ -285,9 +285,9 @@ public class gameCenter : MonoBehaviour {
     }
     IEnumerator liziShow()
     {
-        GameObject gg = Instantiate(lizhi) as GameObject;
+        GameObject copy = Instantiate(lizhi) as GameObject;
         yield return new WaitForSeconds(2);
-        Destroy(gg);
+        Destroy(copy);
     }
     //拍照
     public void PaiZhao()

@@ -633,9 +633,9 @@ public class m1gameCenter : MonoBehaviour {
 	/// leave several copies alive at once.
 	/// </summary>
 	IEnumerator liziShow(){
-		GameObject ww = (GameObject)Instantiate (lizi);
+		GameObject copy = (GameObject)Instantiate (lizi);
 		yield return new WaitForSeconds (2f);
-		Destroy (ww);
+		Destroy (copy);
 	}
 
 

@@ -549,9 +549,9 @@ case "toufa20":
 	/// Each call spawns its own ribbon copy and destroys it 2 seconds later, so quick taps overlap.
 	/// </summary>
 	IEnumerator liziShow(){
-		GameObject gg =	(GameObject)Instantiate (lizi);
+		GameObject copy =	(GameObject)Instantiate (lizi);
 		yield return new WaitForSeconds (2);
-		Destroy (gg);												//彩带
+		Destroy (copy);												//彩带
 	}
 
 
