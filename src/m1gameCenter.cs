@@ -200,31 +200,31 @@ public class m1gameCenter : MonoBehaviour {
 	}
 	public void fun_pifu(GameObject gg){
 		StartCoroutine(liziShow());
-		string a;
-		a=gg.GetComponent<UISprite> ().spriteName;
+		string suffix;
+		suffix=gg.GetComponent<UISprite> ().spriteName;
 		// The swatch sprite name must be at least 15 characters long. The four characters from
 		// index 11 become the skin suffix, so a swatch whose characters 11 to 14 are "0003" sets
 		// "ren_0003". A shorter name throws ArgumentOutOfRangeException.
-		a=a.Substring(11,4);
-		face_color.GetComponent<UISprite> ().spriteName = "ren_"+a;
+		suffix=suffix.Substring(11,4);
+		face_color.GetComponent<UISprite> ().spriteName = "ren_"+suffix;
 	}
 	public void fun_zui(GameObject gg){
 		StartCoroutine(liziShow());
-		string a;
-		a=gg.GetComponent<UISprite> ().spriteName;
+		string suffix;
+		suffix=gg.GetComponent<UISprite> ().spriteName;
 		// The four characters from index 4 of the swatch name are appended to "zui_e_". The swatch
 		// name needs at least 8 characters.
-		a=a.Substring(4,4);
-		face_zui.GetComponent<UISprite> ().spriteName = "zui_e_"+a;
+		suffix=suffix.Substring(4,4);
+		face_zui.GetComponent<UISprite> ().spriteName = "zui_e_"+suffix;
 	}
 	public void fun_meimao(GameObject gg){
 		StartCoroutine(liziShow());
-		string a;
-		a=gg.GetComponent<UISprite> ().spriteName;
+		string suffix;
+		suffix=gg.GetComponent<UISprite> ().spriteName;
 		// The four characters from index 7 are appended to "meimao_e_". The swatch name needs at
 		// least 11 characters.
-		a=a.Substring(7,4);
-		face_meimao.GetComponent<UISprite> ().spriteName = "meimao_e_"+a;
+		suffix=suffix.Substring(7,4);
+		face_meimao.GetComponent<UISprite> ().spriteName = "meimao_e_"+suffix;
 	}
 
 
@@ -313,12 +313,12 @@ public class m1gameCenter : MonoBehaviour {
 	}
 	public void fun_wazi(GameObject gg){
 		StartCoroutine(liziShow());
-		string a;
-		a=gg.GetComponent<UISprite> ().spriteName;
+		string suffix;
+		suffix=gg.GetComponent<UISprite> ().spriteName;
 		// The four characters from index 8 are appended to "wazhi_". The swatch name needs at
 		// least 12 characters.
-		a=a.Substring(8,4);
-		ren_wazi.GetComponent<UISprite> ().spriteName ="wazhi_"+a;
+		suffix=suffix.Substring(8,4);
+		ren_wazi.GetComponent<UISprite> ().spriteName ="wazhi_"+suffix;
 	}
 	/// <summary>
 	/// This sets the bare prefix "wazhi_" with no number.

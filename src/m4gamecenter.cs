@@ -141,10 +141,10 @@ public class m4gamecenter : MonoBehaviour {
 				ren_xie1.GetComponent<UISprite> ().spriteName  = "xie_qian_";
 				ren_xie2.GetComponent<UISprite> ().spriteName  = "xie_hou_";
 		} else {
-			string	gg1 = gg.GetComponent<UISprite> ().spriteName;
-			gg1=	gg1.Substring (4,4);
-			ren_xie1.GetComponent<UISprite> ().spriteName  = "xie_qian_"+gg1;
-			ren_xie2.GetComponent<UISprite> ().spriteName  = "xie_hou_"+gg1;
+			string	suffix = gg.GetComponent<UISprite> ().spriteName;
+			suffix=	suffix.Substring (4,4);
+			ren_xie1.GetComponent<UISprite> ().spriteName  = "xie_qian_"+suffix;
+			ren_xie2.GetComponent<UISprite> ().spriteName  = "xie_hou_"+suffix;
 		}
 
 	}
@@ -179,24 +179,24 @@ public class m4gamecenter : MonoBehaviour {
 		ren_qunzhi.SetActive (false);
 		ren_yifu.SetActive (false);
 
-		string	gg1 = gg.GetComponent<UISprite> ().spriteName;
-		gg1=	gg1.Substring (8,4);
-		print(gg1);
-		ren_lianyiquan1.GetComponent<UISprite> ().spriteName  = "yifu_"+gg1;
-		ren_lianyiquan2.GetComponent<UISprite> ().spriteName  = "yifu_a_"+gg1;
+		string	suffix = gg.GetComponent<UISprite> ().spriteName;
+		suffix=	suffix.Substring (8,4);
+		print(suffix);
+		ren_lianyiquan1.GetComponent<UISprite> ().spriteName  = "yifu_"+suffix;
+		ren_lianyiquan2.GetComponent<UISprite> ().spriteName  = "yifu_a_"+suffix;
 		// Layers 3 and 4 are reset first so a dress without extra parts drops those left by the
 		// previous one.
 		ren_lianyiquan3.SetActive (false);
 		ren_lianyiquan4.SetActive (false);
 		if (gg.GetComponent<UISprite> ().spriteName == "liangyi_0012") {		//需要显示其余物体的连衣裙
 				ren_lianyiquan3.SetActive (true);
-				ren_lianyiquan3.GetComponent<UISprite> ().spriteName  ="yifu_b_"+gg1;
+				ren_lianyiquan3.GetComponent<UISprite> ().spriteName  ="yifu_b_"+suffix;
 		}else if(gg.GetComponent<UISprite> ().spriteName == "liangyi_0010" 
 		         ||gg.GetComponent<UISprite> ().spriteName == "liangyi_0013"
 		         ||gg.GetComponent<UISprite> ().spriteName == "liangyi_0014") {
 			
 			ren_lianyiquan4.SetActive (true);
-			ren_lianyiquan4.GetComponent<UISprite> ().spriteName  ="yifu_c_"+gg1;
+			ren_lianyiquan4.GetComponent<UISprite> ().spriteName  ="yifu_c_"+suffix;
 		}
 	}
 
@@ -209,13 +209,13 @@ public class m4gamecenter : MonoBehaviour {
 		ren_yifu.SetActive (true);
 		ren_lianyi.SetActive (false);
 
-		string	gg1 = gg.GetComponent<UISprite> ().spriteName;
-		gg1=	gg1.Substring (8,4);
+		string	suffix = gg.GetComponent<UISprite> ().spriteName;
+		suffix=	suffix.Substring (8,4);
 
 		ren_yifu.SetActive (true);
-		ren_yifu1.GetComponent<UISprite> ().spriteName  = "shangyi_a_"+gg1;
-		ren_yifu2.GetComponent<UISprite> ().spriteName  = "shangyi_c_"+gg1;
-		ren_yifu3.GetComponent<UISprite> ().spriteName  = "shangyi_b_"+gg1;
+		ren_yifu1.GetComponent<UISprite> ().spriteName  = "shangyi_a_"+suffix;
+		ren_yifu2.GetComponent<UISprite> ().spriteName  = "shangyi_c_"+suffix;
+		ren_yifu3.GetComponent<UISprite> ().spriteName  = "shangyi_b_"+suffix;
 	}
 
 	/// <summary>
