@@ -354,14 +354,14 @@ public class m1gameCenter : MonoBehaviour {
 	}
 	public void fun_houfa(GameObject gg){
 		StartCoroutine(liziShow());
-		string a;
-		a=gg.GetComponent<UISprite> ().spriteName;
+		string key;
+		key=gg.GetComponent<UISprite> ().spriteName;
 		// Seven characters from index 4 pick the back-hair slot. One-digit numbers keep their
 		// trailing underscore, so "toufa3_" and "toufa13" are both seven characters. A key that
 		// matches no case leaves the back hair unchanged.
-		a=a.Substring(4,7);
-		print (a);
-		switch(a)
+		key=key.Substring(4,7);
+		print (key);
+		switch(key)
 		{
 		case "toufa1_":
 			// Every entry is switched off and the chosen one switched back on inside the same

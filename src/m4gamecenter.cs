@@ -254,10 +254,10 @@ public class m4gamecenter : MonoBehaviour {
 	/// </summary>
 	public void fun_houfa(GameObject gg){
 		StartCoroutine(liziShow());
-		string hh = gg.GetComponent<UISprite>().spriteName;
-			hh = hh.Substring(4,7);	
-		print(hh);
-		switch(hh){
+		string key = gg.GetComponent<UISprite>().spriteName;
+			key = key.Substring(4,7);	
+		print(key);
+		switch(key){
 		case "toufa1_":
 			for(int i=0;i<ren_houfa.Length;i++){
 				ren_houfa[i].SetActive(false);
