@@ -491,32 +491,32 @@ public class m1gameCenter : MonoBehaviour {
 
 	public void fun_color(GameObject gg){
 		StartCoroutine(liziShow());
-		string a;
-		a=gg.GetComponent<UISprite> ().spriteName;
+		string code;
+		code=gg.GetComponent<UISprite> ().spriteName;
 		// The colour code is the four characters from index 6 of the swatch. It replaces the last
 		// four characters of every hair sprite, inactive ones included. So every hair sprite name
 		// must end in a four-character code, or the recolour cuts the wrong part.
-		a=a.Substring(6,4);
+		code=code.Substring(6,4);
 		for(int i=0;i<ren_houfa.Length;i++){
-			string b;
-			b = ren_houfa[i].GetComponent<UISprite> ().spriteName;
-			b=b.Substring(0,b.Length-4);
-			ren_houfa[i].GetComponent<UISprite> ().spriteName =b+a;
+			string ren_houfa_a;
+			ren_houfa_a = ren_houfa[i].GetComponent<UISprite> ().spriteName;
+			ren_houfa_a=ren_houfa_a.Substring(0,ren_houfa_a.Length-4);
+			ren_houfa[i].GetComponent<UISprite> ().spriteName =ren_houfa_a+code;
 		}
-		string f;
-		f = ren_qianfa1.GetComponent<UISprite> ().spriteName;
-		f=f.Substring(0,f.Length-4);
-		ren_qianfa1.GetComponent<UISprite> ().spriteName =f+a;
+		string ren_qianfa1_a;
+		ren_qianfa1_a = ren_qianfa1.GetComponent<UISprite> ().spriteName;
+		ren_qianfa1_a=ren_qianfa1_a.Substring(0,ren_qianfa1_a.Length-4);
+		ren_qianfa1.GetComponent<UISprite> ().spriteName =ren_qianfa1_a+code;
 
-		string c;
-		c = ren_qianfa2.GetComponent<UISprite> ().spriteName;
-		c=c.Substring(0,c.Length-4);
-		ren_qianfa2.GetComponent<UISprite> ().spriteName =c+a;
-		print (c+a);
-		string d;
-		d = ren_qianfa3.GetComponent<UISprite> ().spriteName;
-		d=d.Substring(0,d.Length-4);
-		ren_qianfa3.GetComponent<UISprite> ().spriteName =d+a;
+		string ren_qianfa2_a;
+		ren_qianfa2_a = ren_qianfa2.GetComponent<UISprite> ().spriteName;
+		ren_qianfa2_a=ren_qianfa2_a.Substring(0,ren_qianfa2_a.Length-4);
+		ren_qianfa2.GetComponent<UISprite> ().spriteName =ren_qianfa2_a+code;
+		print (ren_qianfa2_a+code);
+		string ren_qianfa3_a;
+		ren_qianfa3_a = ren_qianfa3.GetComponent<UISprite> ().spriteName;
+		ren_qianfa3_a=ren_qianfa3_a.Substring(0,ren_qianfa3_a.Length-4);
+		ren_qianfa3.GetComponent<UISprite> ().spriteName =ren_qianfa3_a+code;
 	}
 
 	/// <summary>

@@ -409,19 +409,19 @@ case "toufa20":
 	public void fun_color( GameObject gg ){
 		StartCoroutine(liziShow());
 		
-		string	gg1 = gg.GetComponent<UISprite> ().spriteName;
-		gg1=	gg1.Substring (6,4);
+		string	code = gg.GetComponent<UISprite> ().spriteName;
+		code=	code.Substring (6,4);
 		string ren_qianfa1_a = ren_qianfa1.GetComponent<UISprite> ().spriteName;
 		ren_qianfa1_a=ren_qianfa1_a.Substring(0, ren_qianfa1_a.Length - 4); 
-		ren_qianfa1.GetComponent<UISprite> ().spriteName = ren_qianfa1_a+gg1;
+		ren_qianfa1.GetComponent<UISprite> ().spriteName = ren_qianfa1_a+code;
 
 		string ren_qianfa2_a = ren_qianfa2.GetComponent<UISprite> ().spriteName;
 		ren_qianfa2_a=ren_qianfa2_a.Substring(0, ren_qianfa2_a.Length - 4); 
-		ren_qianfa2.GetComponent<UISprite> ().spriteName = ren_qianfa2_a+gg1;
+		ren_qianfa2.GetComponent<UISprite> ().spriteName = ren_qianfa2_a+code;
 
 		string ren_qianfa3_a = ren_qianfa3.GetComponent<UISprite> ().spriteName;
 		ren_qianfa3_a=ren_qianfa3_a.Substring(0, ren_qianfa3_a.Length - 4); 
-		ren_qianfa3.GetComponent<UISprite> ().spriteName = ren_qianfa3_a+gg1;
+		ren_qianfa3.GetComponent<UISprite> ().spriteName = ren_qianfa3_a+code;
 
 		// Hidden back-hair layers are recoloured too, so the colour carries over when the style
 		// changes.
@@ -429,7 +429,7 @@ case "toufa20":
 			string ren_houfa_a = ren_houfa[i].GetComponent<UISprite> ().spriteName;
 			ren_houfa_a=ren_houfa_a.Substring(0, ren_houfa_a.Length - 4); 
 			print(ren_houfa_a);
-			ren_houfa[i].GetComponent<UISprite> ().spriteName = ren_houfa_a+gg1;
+			ren_houfa[i].GetComponent<UISprite> ().spriteName = ren_houfa_a+code;
 		}
 	}
 
