@@ -12,7 +12,6 @@ namespace UnityEngine
     {
         private class Routine
         {
-            public MonoBehaviour owner;
             public IEnumerator steps;
             public float until;
             public bool atEndOfFrame;
@@ -32,8 +31,6 @@ namespace UnityEngine
         /// <summary>Drops the objects of the scene and builds the named one.</summary>
         public static void Load(string name)
         {
-            foreach (GameObject gameObject in All())
-                gameObject.destroyed = true;
             roots.Clear();
             routines.Clear();
             started.Clear();
@@ -78,9 +75,9 @@ namespace UnityEngine
                 Load(pending);
         }
 
-        internal static void Run(MonoBehaviour owner, IEnumerator steps)
+        internal static void Run(IEnumerator steps)
         {
-            Step(new Routine { owner = owner, steps = steps });
+            Step(new Routine { steps = steps });
         }
 
         private static void Resume(Func<Routine, bool> due)
@@ -88,8 +85,7 @@ namespace UnityEngine
             foreach (Routine routine in routines.Where(due).ToList())
             {
                 routines.Remove(routine);
-                if (InScene(routine.owner.gameObject))
-                    Step(routine);
+                Step(routine);
             }
         }
 
@@ -109,14 +105,6 @@ namespace UnityEngine
             routine.until = time + (wait == null ? 0 : wait.seconds);
             routine.atEndOfFrame = routine.steps.Current is WaitForEndOfFrame;
             routines.Add(routine);
-        }
-
-        private static bool InScene(GameObject gameObject)
-        {
-            for (Transform t = gameObject.transform; t != null; t = t.parent)
-                if (t.gameObject.destroyed)
-                    return false;
-            return true;
         }
 
         private static void Call(MonoBehaviour behaviour, string method)

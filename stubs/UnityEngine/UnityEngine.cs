@@ -133,7 +133,7 @@ namespace UnityEngine
         /// <summary>Runs the routine up to its first yield; Engine resumes it on later frames.</summary>
         public void StartCoroutine(IEnumerator routine)
         {
-            Engine.Run(this, routine);
+            Engine.Run(routine);
         }
 
         public static void print(object message)
